@@ -192,9 +192,7 @@ namespace FaxCleaner
                     PrintLog(filePath, true);
                     if (agent)
                     {
-                        // The CSV line is removed by the source path, while the line was added
-                        // with the copied path newFile.
-                        csv.DeleteLineCsvFile(filePath);
+                        csv.DeleteLineCsvFile(newFile);
                     }
                     continue;
                 }

@@ -133,7 +133,7 @@ namespace FaxCleaner
                         //CSVファイルを1行読み込む
                         string[] fields = parser.ReadFields();
                         //読み込んだ行が削除する行(とファイル名が同じ行)でない場合は、一時ファイルに書き込む
-                        if (!filePath.Equals(fields[0]))
+                        if (!Path.GetFileName(filePath).Equals(fields[0]))
                         {
                             // Kept rows are quoted again in the same way as new rows, so the
                             // rewritten file keeps one format.

@@ -151,9 +151,7 @@ namespace FaxCleaner
                         dividerAddress = fileName.IndexOf("_");
                         //日時を切り出して読めるか確認、エラーならTSIでない
                         DateTime.ParseExact(fileName.Substring(dividerAddress + 1), "yyyyMMddHHmmss", null);
-                        // Length dividerAddress - 1 also drops the character just before the
-                        // underscore. For example, "ABC1_..." gives "ABC".
-                        sender = fileName.Substring(0, dividerAddress - 1);
+                        sender = fileName.Substring(0, dividerAddress);
                     }
                     catch (Exception)
                     {
