@@ -3,6 +3,7 @@ using System.IO;
 using System.Resources;
 using System.Text;
 using System.Threading;
+using FaxCleaner;
 
 namespace FaxCleanerServer
 {

@@ -4,11 +4,6 @@ using System.Threading;
 using System.Security.AccessControl;
 using System.Text;
 
-using Linkage.FileCleaner.Common.constants;
-using Linkage.FileCleaner.Common.conf;
-using Linkage.FileCleaner.Common.log;
-using Linkage.FileCleaner.Common.util;
-using Linkage.FileCleaner.Common.util.File;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Diagnostics;

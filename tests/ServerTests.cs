@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using FaxCleaner.Tests;
+using Xunit;
+
+namespace FaxCleanerServer.Tests
+{
+    /// <summary>
+    /// The admin program's settings file as its window and dialog reach it through
+    /// SettingFileController.
+    /// </summary>
+    public class ServerTests
+    {
+        private readonly SettingFileController controller = SettingFileController.getInstance();
+        private readonly string settingPath = Path.Combine(TestEnv.NewFolder("server"), "FCSetting.xml");
+
+        public ServerTests()
+        {
+            TestEnv.SetReg("SettingPath", settingPath);
+        }
+
+        private SettingData Save(string id, string before)
+        {
+            SettingData data = new SettingData();
+            data.Id = id;
+            data.Before = before;
+            data.After = "/fax/out";
+            data.TargetDay = 4;
+            return controller.setSettingData(data, settingPath);
+        }
+
+        private static List<string> Rows(FaxCleanerForm form)
+        {
+            List<string> rows = new List<string>();
+            foreach (ListViewItem item in form.listView.Items)
+            {
+                rows.Add(item.SubItems[0].Text + "|" + item.SubItems[1].Text + "|" + item.SubItems[2].Text + "|" + item.SubItems[3].Text);
+            }
+            return rows;
+        }
+
+        [Fact]
+        public void WindowListsTheSavedSettingsAndDropsDeletedOnes()
+        {
+            Save("", "/fax/a");
+            Save("", "/fax/b");
+            using (FaxCleanerForm form = new FaxCleanerForm())
+            {
+                Assert.True(form.buildUpList());
+                Assert.Equal(new[] { " 0|/fax/a|/fax/out|4", " 1|/fax/b|/fax/out|4" }, Rows(form));
+
+                SettingData target = new SettingData();
+                target.Id = " 0";
+                controller.deleteSettingData(new List<SettingData> { target });
+                Assert.Equal("I00000", controller.MessageId);
+
+                Assert.True(form.buildUpList());
+                Assert.Equal(new[] { " 1|/fax/b|/fax/out|4" }, Rows(form));
+            }
+        }
+
+        [Fact]
+        public void NoFileYetIsAnEmptyListNotAnError()
+        {
+            TestEnv.SetReg("SettingPath", "");
+            try
+            {
+                Assert.Empty(controller.getSettingDataList());
+                Assert.Equal("I04028", controller.MessageId);
+            }
+            finally
+            {
+                TestEnv.SetReg("SettingPath", settingPath);
+            }
+        }
+
+        [Fact]
+        public void NewIdsTakeTheLowestFreeIdUpToMaxCount()
+        {
+            TestEnv.SetReg("SubVersion", "2");
+            try
+            {
+                Assert.Equal("0", Save("", "/fax/a").Id);
+                Assert.Equal("1", Save("", "/fax/b").Id);
+                Assert.Equal("1", Save("1", "/fax/c").Id);
+                Assert.Equal(2, controller.getSettingCount());
+
+                Assert.Null(Save("", "/fax/d"));
+                Assert.Equal("I04102", controller.MessageId);
+
+                SettingData first = new SettingData();
+                first.Id = "0";
+                controller.deleteSettingData(new List<SettingData> { first });
+                Assert.Equal("0", Save("", "/fax/e").Id);
+            }
+            finally
+            {
+                TestEnv.SetReg("SubVersion", "32");
+            }
+        }
+
+        [Fact]
+        public void MissingAndMalformedFilesGiveTheReadErrorIds()
+        {
+            using (FaxCleanerForm form = new FaxCleanerForm())
+            {
+                Assert.False(form.buildUpList());
+                Assert.Equal("E01211", form.MessageId);
+
+                File.WriteAllText(settingPath, "<FAXCleaner><task id=\"0\">");
+                Assert.False(form.buildUpList());
+                Assert.Equal("E01219", form.MessageId);
+            }
+        }
+    }
+}
