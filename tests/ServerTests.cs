@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
@@ -112,6 +113,45 @@ namespace FaxCleanerServer.Tests
                 Assert.False(form.buildUpList());
                 Assert.Equal("E01219", form.MessageId);
             }
+        }
+        [Theory]
+        [InlineData("/fax/in", false)]
+        [InlineData("/fax", false)]
+        [InlineData("fax/in", true)]
+        [InlineData("/fax//in", true)]
+        public void PathCheckAcceptsRootedUnixPathsOnly(string path, bool invalid)
+        {
+            Assert.Equal(invalid, FileController.hasInvalidPathChars(path));
+        }
+
+        [Fact]
+        public void DialogSaveIsReadBackByTheWorkerAndLogged()
+        {
+            string log = TestEnv.NewFolder("settinglog");
+            SettingData data = new SettingData();
+            data.Type = "AgentExec";
+            data.Before = "/fax/in";
+            data.After = "/fax/out";
+            data.SubfolderType = "sender_day";
+            data.CabinetName = "CAB";
+            data.RootFolderName = "ROOT";
+            data.TargetDay = 5;
+            data.LogFolder = log;
+            using (SettingForm form = new SettingForm(data))
+            {
+                form.Show();
+                Assert.True(form.SaveSettingData(settingPath));
+            }
+
+            global::FaxCleaner.SettingData saved = new global::FaxCleaner.SettingFileController().GetSettingData("0", settingPath);
+            Assert.Equal(
+                new object[] { "0", "AgentExec", "/fax/in", "/fax/out", "sender_day", "CAB", "ROOT", 5, log },
+                new object[] { saved.Id, saved.Type, saved.BeforeFolder, saved.AfterFolder, saved.SubFolderType, saved.CabinetName, saved.RootFolderName, saved.TagetDay, saved.LogFolder });
+
+            string block = TestEnv.ReadSjis(Path.Combine(log, DateTime.Now.ToString("yyyyMMdd") + "_FCSetting.txt"));
+            Assert.StartsWith("【設定変更】", block);
+            Assert.Contains("保存元フォルダ\t\t/fax/in", block);
+            Assert.Contains("ログフォルダ\t\t" + log, block);
         }
     }
 }

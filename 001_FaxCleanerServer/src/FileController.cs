@@ -175,6 +175,8 @@ namespace FaxCleanerServer
                 }
 
                 parentPath = path.Substring(0, lastIndexDirSeparator);
+                // The parent is the root: "C:" for "C:\fax", or "" for the Unix path "/fax".
+                if (pathRoot.Equals(parentPath + Path.DirectorySeparatorChar)) { return false; }
 
                 //親ディレクトリが\で終わっていたらtrue
                 lastIndexDirSeparator = parentPath.LastIndexOf(Path.DirectorySeparatorChar);
