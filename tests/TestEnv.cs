@@ -25,6 +25,7 @@ namespace FaxCleaner.Tests
             Directory.CreateDirectory(Path.Combine(Root, "home"));
             SetReg("HomePath", Path.Combine(Root, "home"));
             SetReg("SubVersion", "32");
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Directory.Delete(Root, true);
         }
 
         public static void SetReg(string name, string value)

@@ -287,7 +287,8 @@ namespace FaxCleanerServer
         /// <param name="e"></param>
         private void FaxCleanerForm_Shown(object sender, EventArgs e)
         {
-            // Mono raises Shown even after Load closed the window (reset declined); nothing is left to show then.
+            // Mono raises Shown even after Load closed the window (reset declined); nothing is left
+            // to show then.
             if (this.IsDisposed)
             {
                 return;
