@@ -160,7 +160,8 @@ namespace FaxCleanerServer
 
             if (string.IsNullOrEmpty(data.Id))
             {
-                for (int i = SettingDataConstants.START_ID_NO; i < MaxCount && string.IsNullOrEmpty(data.Id); i++)
+                int maxCount = MaxCount;
+                for (int i = SettingDataConstants.START_ID_NO; i < maxCount && string.IsNullOrEmpty(data.Id); i++)
                 {
                     if (findTask(document, i.ToString()) == null)
                     {
