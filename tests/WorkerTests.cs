@@ -47,7 +47,7 @@ namespace FaxCleaner.Tests
             Assert.False(File.Exists(Path.Combine(src, "a.tif")));
             Assert.True(File.Exists(Path.Combine(src, "new.tif")));
             Assert.Contains("[FC] ID09002", Log());
-            Assert.Contains("[FC] ID03301", Log());
+            Assert.Contains("[FC] ID03301 「\"" + Path.Combine(src, "a.tif") + "\"」の移動に成功しました。", Log());
         }
 
         [Fact]
@@ -85,7 +85,7 @@ namespace FaxCleaner.Tests
             Assert.False(File.Exists(Path.Combine(src, "a.tif")));
             Assert.True(File.Exists(Path.Combine(src, "new.tif")));
             Assert.Empty(Directory.GetFileSystemEntries(dst));
-            Assert.Contains("[FC] ID02901", Log());
+            Assert.Contains("[FC] ID02901 「\"" + Path.Combine(src, "a.tif") + "\"」の削除に成功しました。", Log());
         }
 
         [Fact]
