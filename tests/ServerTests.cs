@@ -153,5 +153,107 @@ namespace FaxCleanerServer.Tests
             Assert.Contains("保存元フォルダ\t\t/fax/in", block);
             Assert.Contains("ログフォルダ\t\t" + log, block);
         }
+
+        [Fact]
+        public void ResetAfterAFailedLoadListsTheDefaultFile()
+        {
+            TestEnv.SetReg("SettingPath", settingPath + ".missing");
+            string defaultFile = Path.Combine(TestEnv.GetReg("HomePath"), "FCSetting.xml");
+            Save("", "/fax/default");
+            File.Move(settingPath, defaultFile);
+            Timer pressOk = new Timer();
+            pressOk.Interval = 200;
+            pressOk.Tick += (sender, e) =>
+            {
+                Form dialog = null;
+                foreach (Form open in Application.OpenForms)
+                {
+                    dialog = open.Modal ? open : dialog;
+                }
+                if (dialog != null)
+                {
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            };
+            try
+            {
+                using (FaxCleanerForm form = new FaxCleanerForm())
+                {
+                    pressOk.Start();
+                    form.Show();
+                    pressOk.Stop();
+                    Assert.Equal("", TestEnv.GetReg("SettingPath"));
+                    Assert.Equal(new[] { " 0|/fax/default|/fax/out|4" }, Rows(form));
+                }
+            }
+            finally
+            {
+                pressOk.Dispose();
+                File.Delete(defaultFile);
+            }
+        }
+
+        [Fact]
+        public void FailedMovesKeepTheFilesThatWereThere()
+        {
+            FileController files = FileController.getInstance("test");
+            string src = TestEnv.NewFolder("movesrc");
+            string dst = TestEnv.NewFolder("movedst");
+            string older = Path.Combine(dst, "a.tif");
+            File.WriteAllText(older, "older");
+
+            Assert.False(files.moveOverWrite(Path.Combine(src, "missing.tif"), older));
+            Assert.False(files.moveWithCountUp(Path.Combine(src, "missing.tif"), older));
+            Assert.Equal("older", File.ReadAllText(older));
+
+            File.WriteAllText(Path.Combine(src, "a.tif"), "new");
+            TestEnv.Immutable(src, true);
+            try
+            {
+                Assert.False(files.moveWithCountUp(Path.Combine(src, "a.tif"), older));
+            }
+            finally
+            {
+                TestEnv.Immutable(src, false);
+            }
+            Assert.Equal(new[] { older }, Directory.GetFiles(dst));
+            Assert.Equal("older", File.ReadAllText(older));
+        }
+
+        [Fact]
+        public void SortPutsUnreadableCellsFirstAndStaysConsistent()
+        {
+            ListViewItemComparer comparer = new ListViewItemComparer(0, SortOrder.Ascending, ListViewItemComparer.ComparerMode.Integer);
+            ListViewItem[] numbers = { new ListViewItem("2000000000"), new ListViewItem(""), new ListViewItem("-2000000000") };
+            Array.Sort(numbers, comparer);
+            Assert.Equal(new[] { "", "-2000000000", "2000000000" }, Array.ConvertAll(numbers, item => item.Text));
+
+            comparer.Mode = ListViewItemComparer.ComparerMode.DateTime;
+            ListViewItem date = new ListViewItem("2024/01/01");
+            ListViewItem text = new ListViewItem("abc");
+            Assert.Equal(new[] { 1, -1, 0 }, new[] { comparer.Compare(date, text), comparer.Compare(text, date), comparer.Compare(text, new ListViewItem("xyz")) });
+        }
+
+        [Fact]
+        public void MissingRegistryKeyIsReportedAsE02319()
+        {
+            RegistryController registry = RegistryController.GetInstance();
+            Assert.Null(registry.readReg(@"SOFTWARE\RALVIRIX\Missing", "SettingPath"));
+            Assert.Equal("E02319", registry.MessageId);
+
+            string home = TestEnv.GetReg("HomePath");
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(TestEnv.KEY);
+            try
+            {
+                Assert.Null(registry.ReadRegistry("HomePath"));
+                Assert.Equal("E02319", registry.MessageId);
+            }
+            finally
+            {
+                TestEnv.SetReg("HomePath", home);
+                TestEnv.SetReg("SubVersion", "32");
+                TestEnv.SetReg("SettingPath", settingPath);
+            }
+        }
     }
 }

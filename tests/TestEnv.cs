@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Text;
 using Microsoft.Win32;
@@ -57,6 +58,18 @@ namespace FaxCleaner.Tests
             File.WriteAllText(path, name);
             File.SetLastWriteTime(path, DateTime.Now.AddDays(-ageDays));
             return path;
+        }
+
+        /// <summary>
+        /// Makes a folder immutable (chattr +i) or not, so that even root cannot delete its files.
+        /// </summary>
+        public static void Immutable(string folder, bool on)
+        {
+            using (Process chattr = Process.Start("chattr", (on ? "+i \"" : "-i \"") + folder + "\""))
+            {
+                chattr.WaitForExit();
+                Assert.Equal(0, chattr.ExitCode);
+            }
         }
 
         public static string ReadSjis(string path)

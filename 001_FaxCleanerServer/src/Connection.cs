@@ -112,6 +112,10 @@ namespace FaxCleanerServer
             // is mapped. A logon failure here is not final and falls through to the credentialed
             // attempt below; any other non-zero code stops at once with "E04036".
             result = (ConnectResult)WNetAddConnection(remoteName, password, string.Empty);
+            if (result == ConnectResult.NO_ERROR)
+            {
+                return result;
+            }
             if (result != ConnectResult.NO_ERROR && result != ConnectResult.ERROR_LOGON_FAILURE)
             {
                 messageID = "E04036";

@@ -128,8 +128,10 @@ namespace FaxCleanerServer
                     else
                     {
                         // I04028 marks a successful reset and stops Shown from showing the load
-                        // error again.
+                        // error again. The list is then read again from the default file, and
+                        // Shown reports only an error of that second read.
                         this.MessageId = "I04028";
+                        this.buildUpList();
                     }
 
                 }

@@ -466,6 +466,9 @@ namespace FaxCleanerServer
         private bool moveTo(string filepath, string newFileName, bool overwrite)
         {
             bool rtn = false;
+            // A destination that was there before the copy is never removed below. The count-up
+            // copy goes to a free numbered name, so a rollback removes that copy itself.
+            bool existed = overwrite && File.Exists(newFileName);
             if (overwrite)
             {
                 // A move is done as copy then delete, so a failure in between can leave both files
@@ -474,6 +477,7 @@ namespace FaxCleanerServer
             }
             else
             {
+                newFileName = exists(newFileName);
                 rtn = copyWithCountUp(filepath, newFileName, false);
             }
 
@@ -483,14 +487,18 @@ namespace FaxCleanerServer
             if (rtn)
             {
                 // This overload passes both paths. If deleting the source fails, its catch
-                // handlers then try to delete newFileName, the copy just made, to roll back.
-                rtn = delete(filepath, newFileName, false);
+                // handlers then try to delete newFileName, the copy just made, to roll back, and
+                // return that rollback's result; the move failed all the same.
+                rtn = delete(filepath, newFileName, false) && File.Exists(newFileName);
             }
             else
             {
                 // This removes any partial destination after a failed copy. Its result and message
                 // code are thrown away so the copy's error is reported.
-                rtn = delete(newFileName, false);
+                if (!existed)
+                {
+                    rtn = delete(newFileName, false);
+                }
                 messageId = copyMessageId;
                 rtn = false;
             }

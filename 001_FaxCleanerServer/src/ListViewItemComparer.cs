@@ -95,9 +95,12 @@ namespace FaxCleanerServer
                     result = String.Compare(itemx.SubItems[this.columnNum].Text, itemy.SubItems[this.columnNum].Text);
                     break;
                 case ComparerMode.Integer:
-                    // Subtraction can overflow for large values of opposite sign, giving the wrong
-                    // sign. Non-numeric text throws FormatException out of the sort.
-                    result = int.Parse(itemx.SubItems[this.columnNum].Text) - int.Parse(itemy.SubItems[this.columnNum].Text);
+                    // Empty or non-numeric text sorts before every number.
+                    int x_int;
+                    int y_int;
+                    bool x_isInt = int.TryParse(itemx.SubItems[this.columnNum].Text, out x_int);
+                    bool y_isInt = int.TryParse(itemy.SubItems[this.columnNum].Text, out y_int);
+                    result = (x_isInt && y_isInt) ? x_int.CompareTo(y_int) : x_isInt.CompareTo(y_isInt);
                     break;
                 case ComparerMode.DateTime:
                     DateTime x_dt;
@@ -105,9 +108,9 @@ namespace FaxCleanerServer
                     { x_dt = DateTime.Parse(itemx.SubItems[this.columnNum].Text); }
                     catch (Exception ex)
                     {
-                        // An unparsable x always sorts first and an unparsable y compares as
-                        // equal. This ordering is not symmetric.
-                        result = -1;
+                        // An unparsable date sorts before every date, and two unparsable ones
+                        // compare as equal.
+                        result = DateTime.TryParse(itemy.SubItems[this.columnNum].Text, out x_dt) ? -1 : 0;
                         break;
                     }
                     DateTime y_dt;
@@ -115,7 +118,7 @@ namespace FaxCleanerServer
                     { y_dt = DateTime.Parse(itemy.SubItems[this.columnNum].Text); }
                     catch (Exception ex)
                     {
-                        result = 0;
+                        result = 1;
                         break;
                     }
 

@@ -254,9 +254,9 @@ namespace FaxCleanerServer
             // ファイル名作成
             string fileName = buildUpFileName(now);
             // メッセージ作成
-            logMessage = this.makeMessage(now, logID, logMessage);
+            string logLine = this.makeMessage(now, logID, logMessage);
             // メッセージ送信
-            this.sendMessage(logID, logMessage);
+            this.sendMessage(logID, logLine);
 
             // ログフォルダパス取得
             try
@@ -272,7 +272,7 @@ namespace FaxCleanerServer
                 }
 
                 // 追記
-                File.AppendAllText(Path.Combine(logDirPath, fileName), logMessage + System.Environment.NewLine, Encoding.GetEncoding("Shift_JIS"));
+                File.AppendAllText(Path.Combine(logDirPath, fileName), logLine + System.Environment.NewLine, Encoding.GetEncoding("Shift_JIS"));
             }
             catch (FileNotFoundException)
             {
@@ -535,6 +535,7 @@ namespace FaxCleanerServer
                 {
                     this.name = string.Empty;
                 }
+                return this.name;
             }
 
             return "";

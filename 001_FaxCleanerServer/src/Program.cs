@@ -79,12 +79,19 @@ namespace FaxCleanerServer
             foreach (Process process in processes)
             {
                 // Matching on the full module path, ignoring case, finds only copies of this same
-                // executable. Reading MainModule of a process from another account can throw.
-                if ((process.Id != current.Id) && (String.Compare(process.MainModule.FileName,
-                        current.MainModule.FileName, true) == 0))
+                // executable. A process of another account, whose MainModule cannot be read, is
+                // passed over.
+                try
                 {
+                    if ((process.Id != current.Id) && (String.Compare(process.MainModule.FileName,
+                            current.MainModule.FileName, true) == 0))
+                    {
 
-                    return process;
+                        return process;
+                    }
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
                 }
             }
             return null;

@@ -49,6 +49,7 @@ namespace FaxCleanerServer
 			            registryValue = (string) key.GetValue(name);
 				} else {
 				    messageId = "E02319";
+				    return null;
 				}
 
             }
@@ -64,8 +65,7 @@ namespace FaxCleanerServer
 		    key.Close();
 		}
             }
-			// Reached only when no exception occurred; this overwrites the E02319 set for a
-			// missing key, so a missing key still ends with "I00000" and a null return.
+			// Reached only when the key was opened without an exception.
 			messageId = "I00000";
             return registryValue;
         }
@@ -80,6 +80,7 @@ namespace FaxCleanerServer
 			        registryValue = (string) rkey.GetValue(name);
 				} else {
 				    messageId = "E02319";
+				    return null;
 				}
             }
             catch (Exception )

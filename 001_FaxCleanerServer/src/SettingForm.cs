@@ -329,6 +329,10 @@ namespace FaxCleanerServer {
                 MessageDialog.PrintMessage("E07032");
                 return false;
             }
+            // The started job runs on; only this handle to it is released.
+            if (p != null) {
+                p.Dispose();
+            }
             // Written to the field directly, so the trimming setter is bypassed.
             messageId = "I00000";
             return true;
@@ -476,6 +480,7 @@ namespace FaxCleanerServer {
                             // MessageId now holds the E03512, E03513 or E03519 id set by the
                             // overload, shown with the item name.
                             MessageDialog.PrintMessage(this.MessageId, messageItemNames[i]);
+                            return false;
                         }
                     } else {
                         checkPaths[i].Focus();
@@ -961,7 +966,8 @@ namespace FaxCleanerServer {
                     }
                 }
             } catch (Exception) {
-                // Any exception returns false and leaves MessageId as it was.
+                // Any exception is reported as a failed connection.
+                this.MessageId = "E04037";
                 return false;
             }
             return true;
