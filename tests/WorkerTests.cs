@@ -106,6 +106,26 @@ namespace FaxCleaner.Tests
         }
 
         [Fact]
+        public void AgentExecDropsTheCsvRowOfACopyWhoseSourceStays()
+        {
+            File.WriteAllText(Path.Combine(dst, FTFO), "older");
+            TestEnv.WriteFile(src, FTFO, 3);
+
+            TestEnv.Immutable(src, true);
+            try
+            {
+                Run("AgentExec", "day");
+            }
+            finally
+            {
+                TestEnv.Immutable(src, false);
+            }
+
+            Assert.True(File.Exists(Path.Combine(src, FTFO)));
+            Assert.Equal("", TestEnv.ReadSjis(Directory.GetFiles(dst, "Agent*.csv")[0]));
+        }
+
+        [Fact]
         public void NameClashInTheDestinationCountsUp()
         {
             Directory.CreateDirectory(Path.Combine(dst, today));

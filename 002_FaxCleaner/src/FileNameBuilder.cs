@@ -87,6 +87,8 @@ namespace FaxCleaner
             catch (Exception)
             {
                 fileNameData.Date = String.Empty;
+                // A date field that is not 14 digits is still consumed up to its delimiter.
+                fileName = fileName.Remove(0, location + 1);
             }
 
             // Sender

@@ -11,11 +11,10 @@ namespace FaxCleaner
         public bool SetStartIdFlag(string id) {
             SharedMemory setsharedmemory = new SharedMemory("cleanerStartID");
             string value = setsharedmemory.ReadMessage();
-            // A substring test, so with ids longer than one character, for example "1" inside
-            // "12", an id can be wrongly treated as already started.
-            if (String.IsNullOrEmpty(value) || !value.Contains(id))
+            // Each stored id ends with a comma, so "1" is not found inside "12,".
+            if (String.IsNullOrEmpty(value) || !value.Split(',').Contains(id))
             {
-                value += id;
+                value += id + ",";
                 setsharedmemory.WriteMessage(value);
             }
             else
@@ -28,10 +27,8 @@ namespace FaxCleaner
         public void PutDownStartIdFlag(string id) {
             SharedMemory setsharedmemory = new SharedMemory("cleanerStartID");
             string value = setsharedmemory.ReadMessage();
-            char[] t = id.ToCharArray();
-            // Trim removes the id's characters only from the ends of the string, and as single
-            // characters rather than as a whole id.
-            string afterValue = value.Trim(t);
+            // The whole id with its comma is removed wherever it stands, and no other id.
+            string afterValue = ("," + value).Replace("," + id + ",", ",").Substring(1);
             setsharedmemory.WriteMessage(afterValue);
         }
     }
