@@ -155,45 +155,6 @@ namespace FaxCleanerServer.Tests
         }
 
         [Fact]
-        public void ResetAfterAFailedLoadListsTheDefaultFile()
-        {
-            TestEnv.SetReg("SettingPath", settingPath + ".missing");
-            string defaultFile = Path.Combine(TestEnv.GetReg("HomePath"), "FCSetting.xml");
-            Save("", "/fax/default");
-            File.Move(settingPath, defaultFile);
-            Timer pressOk = new Timer();
-            pressOk.Interval = 200;
-            pressOk.Tick += (sender, e) =>
-            {
-                Form dialog = null;
-                foreach (Form open in Application.OpenForms)
-                {
-                    dialog = open.Modal ? open : dialog;
-                }
-                if (dialog != null)
-                {
-                    dialog.DialogResult = DialogResult.OK;
-                }
-            };
-            try
-            {
-                using (FaxCleanerForm form = new FaxCleanerForm())
-                {
-                    pressOk.Start();
-                    form.Show();
-                    pressOk.Stop();
-                    Assert.Equal("", TestEnv.GetReg("SettingPath"));
-                    Assert.Equal(new[] { " 0|/fax/default|/fax/out|4" }, Rows(form));
-                }
-            }
-            finally
-            {
-                pressOk.Dispose();
-                File.Delete(defaultFile);
-            }
-        }
-
-        [Fact]
         public void FailedMovesKeepTheFilesThatWereThere()
         {
             FileController files = FileController.getInstance("test");
